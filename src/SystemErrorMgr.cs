@@ -10,10 +10,14 @@ namespace WingSALD_II.LinkDeviceInterface
     public class SystemErrorMgr
     {
         /// <summary>
-        /// This flag alone makes FormatMessage look up the code in the system message table and
+        /// This flag makes FormatMessage look up the code in the system message table and
         /// write into the caller's buffer.
         /// </summary>
         private const uint FORMAT_MESSAGE_FROM_SYSTEM = 0x1000;
+        /// <summary>
+        /// Leaves insert placeholders such as %1 in the text as they are, since no arguments are passed.
+        /// </summary>
+        private const uint FORMAT_MESSAGE_IGNORE_INSERTS = 0x200;
         [DllImport("kernel32.dll", EntryPoint = "FormatMessage")]
         static extern uint FormatMessage(uint dwFlags, IntPtr lpSource, uint dwMessageId, uint dwLanguageId, StringBuilder lpBuffer, int nSize, IntPtr Arguments);
         /// <summary>
@@ -24,7 +28,7 @@ namespace WingSALD_II.LinkDeviceInterface
             StringBuilder strver = new StringBuilder(255);
             // Language id 0 lets the system choose the language. On failure the buffer stays
             // empty, so an empty string is returned.
-            FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM, IntPtr.Zero, (uint)errCode, 0, strver, strver.Capacity, IntPtr.Zero);
+            FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS, IntPtr.Zero, (uint)errCode, 0, strver, strver.Capacity, IntPtr.Zero);
             return strver.ToString();
         }
         /// <summary>

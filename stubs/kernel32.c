@@ -4,6 +4,7 @@
  * kernel32.dll.so beside whatever runs the library (see stubs/kernel32.targets).
  * With FORMAT_MESSAGE_FROM_SYSTEM the system's message table is the C library's error text
  * for the errno; a code the C library has no name for gets no message.
+ * These texts hold no inserts, so FORMAT_MESSAGE_IGNORE_INSERTS changes nothing here.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
