@@ -25,11 +25,11 @@ namespace WingSALD_II.LinkDeviceInterface
         /// </summary>
         public virtual string GetSystemErrorMessage(int errCode)
         {
-            StringBuilder strver = new StringBuilder(255);
+            StringBuilder messageBuffer = new StringBuilder(255);
             // Language id 0 lets the system choose the language. On failure the buffer stays
             // empty, so an empty string is returned.
-            FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS, IntPtr.Zero, (uint)errCode, 0, strver, strver.Capacity, IntPtr.Zero);
-            return strver.ToString();
+            FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM | FORMAT_MESSAGE_IGNORE_INSERTS, IntPtr.Zero, (uint)errCode, 0, messageBuffer, messageBuffer.Capacity, IntPtr.Zero);
+            return messageBuffer.ToString();
         }
         /// <summary>
         /// 最後に起こったエラーコードを返します。
