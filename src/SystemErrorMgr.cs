@@ -38,8 +38,7 @@ namespace WingSALD_II.LinkDeviceInterface
         {
             // This is the code left by the last P/Invoke on this thread that was declared with
             // SetLastError set to true.
-            int lastError = Marshal.GetLastWin32Error();
-            return lastError;
+            return Marshal.GetLastWin32Error();
         }
     }
 }
